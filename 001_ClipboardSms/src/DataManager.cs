@@ -1,11 +1,11 @@
 using System;
 using HtmlAgilityPack;
+using HtmlDocument = HtmlAgilityPack.HtmlDocument;
 using System.Windows.Forms;
 using System.Text;
 using SmsCLibrary;
 using SmsCLibrary.IO;
 using SmsCLibrary.Helper;
-using SmsCLibrary.Interfaces;
 
 namespace ClipboardSms
 {
@@ -98,7 +98,7 @@ namespace ClipboardSms
             {
                 // A single column is taken to hold the numbers, so its type is set here and the
                 // review step is skipped.
-                dt.SetColumnType(0, ColumnType.Textnumber);
+                dt.SetColumnType(0, ColumnType.Handynummer);
 
                 SmsCLibrary.Forms.frmSendSMS frmSend = new SmsCLibrary.Forms.frmSendSMS();
                 frmSend.StartPosition = FormStartPosition.CenterScreen;

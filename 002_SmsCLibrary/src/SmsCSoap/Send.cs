@@ -503,4 +503,321 @@ public class SOAPResponseOfCreateJobInfo {
         }
     }
 }
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1064.2")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.smscreator.de/gateway")]
+public class CreateBinJobInfo : CreateJobInfo {
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1064.2")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.smscreator.de/gateway")]
+public class SOAPResponseOfCreateBinJobInfo {
+    
+    private LoginStatus statusCodeField;
+    
+    private CreateBinJobInfo valueField;
+    
+    public LoginStatus StatusCode {
+        get {
+            return this.statusCodeField;
+        }
+        set {
+            this.statusCodeField = value;
+        }
+    }
+    
+    public CreateBinJobInfo Value {
+        get {
+            return this.valueField;
+        }
+        set {
+            this.valueField = value;
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1064.2")]
+[System.SerializableAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.smscreator.de/gateway")]
+public enum SmsTextTyp {
+    
+    Flash,
+    
+    Standard,
+    
+    StandardDeliveryNotification,
+    
+    StandardLong,
+    
+    HighQuality,
+    
+    HighQualityLong,
+    
+    PSTNFixedLine
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1064.2")]
+[System.SerializableAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.smscreator.de/gateway")]
+public enum LoginStatus {
+    
+    None,
+    
+    Ok,
+    
+    InvalidUser,
+    
+    AccountLocked,
+    
+    IPLock,
+    
+    DatabaseError
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1064.2")]
+[System.SerializableAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.smscreator.de/gateway")]
+public enum CreateSMSStatus {
+    
+    None,
+    
+    Ok,
+    
+    NoTextFound,
+    
+    NoDataFound,
+    
+    NoUrlFound,
+    
+    NoRecipientFound,
+    
+    SMSTypeError
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1064.2")]
+[System.SerializableAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.smscreator.de/gateway")]
+public enum NationalLanguageIdentifier {
+    
+    None,
+    
+    Turkish,
+    
+    Spanish,
+    
+    Portuguese
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+public delegate void SendSMSCompletedEventHandler(object sender, SendSMSCompletedEventArgs e);
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class SendSMSCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal SendSMSCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public SOAPResponseOfCreateJobInfo Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((SOAPResponseOfCreateJobInfo)(this.results[0]));
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+public delegate void SendSimpleSMSCompletedEventHandler(object sender, SendSimpleSMSCompletedEventArgs e);
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class SendSimpleSMSCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal SendSimpleSMSCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public SOAPResponseOfCreateJobInfo Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((SOAPResponseOfCreateJobInfo)(this.results[0]));
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+public delegate void SendUDHCompletedEventHandler(object sender, SendUDHCompletedEventArgs e);
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class SendUDHCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal SendUDHCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public SOAPResponseOfCreateBinJobInfo Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((SOAPResponseOfCreateBinJobInfo)(this.results[0]));
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+public delegate void SendWapPushCompletedEventHandler(object sender, SendWapPushCompletedEventArgs e);
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class SendWapPushCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal SendWapPushCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public SOAPResponseOfCreateBinJobInfo Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((SOAPResponseOfCreateBinJobInfo)(this.results[0]));
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+public delegate void SendMMSCompletedEventHandler(object sender, SendMMSCompletedEventArgs e);
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class SendMMSCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal SendMMSCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public SOAPResponseOfCreateBinJobInfo Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((SOAPResponseOfCreateBinJobInfo)(this.results[0]));
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+public delegate void SendHLRCompletedEventHandler(object sender, SendHLRCompletedEventArgs e);
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class SendHLRCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal SendHLRCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public SOAPResponseOfCreateJobInfo Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((SOAPResponseOfCreateJobInfo)(this.results[0]));
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+public delegate void SendMobileOrFixlineSMSCompletedEventHandler(object sender, SendMobileOrFixlineSMSCompletedEventArgs e);
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class SendMobileOrFixlineSMSCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal SendMobileOrFixlineSMSCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public SOAPResponseOfCreateJobInfo[] Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((SOAPResponseOfCreateJobInfo[])(this.results[0]));
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+public delegate void SendUnicodeSMSCompletedEventHandler(object sender, SendUnicodeSMSCompletedEventArgs e);
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class SendUnicodeSMSCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal SendUnicodeSMSCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public SOAPResponseOfCreateBinJobInfo Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((SOAPResponseOfCreateBinJobInfo)(this.results[0]));
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+public delegate void SendMultiLanguageSMSCompletedEventHandler(object sender, SendMultiLanguageSMSCompletedEventArgs e);
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class SendMultiLanguageSMSCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal SendMultiLanguageSMSCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    public SOAPResponseOfCreateBinJobInfo Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((SOAPResponseOfCreateBinJobInfo)(this.results[0]));
+        }
+    }
+}
 }
