@@ -29,7 +29,7 @@ namespace ClipboardSms.Tests
             this.gateway = gateway;
         }
 
-        private static RecipientsDataTable Table(ColumnType[] types, params string[][] rows)
+        internal static RecipientsDataTable Table(ColumnType[] types, params string[][] rows)
         {
             RecipientsDataTable table = new RecipientsDataTable();
             for (int r = 0; r < rows.Length; r++)

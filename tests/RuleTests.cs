@@ -14,7 +14,6 @@ namespace ClipboardSms.Tests
     /// <summary>
     /// The rules the jobs rest on.
     /// </summary>
-    [Collection("Gateway")]
     public class RuleTests
     {
         [Theory]
@@ -65,13 +64,7 @@ namespace ClipboardSms.Tests
 
         private static RecipientsDataTable Table(params string[][] rows)
         {
-            RecipientsDataTable table = new RecipientsDataTable();
-            for (int r = 0; r < rows.Length; r++)
-                for (int c = 0; c < rows[r].Length; c++)
-                    table.AddValue(r + 1, c + 1, rows[r][c]);
-            table.SetColumnType(0, ColumnType.Handynummer);
-            table.SetColumnType(1, ColumnType.SMSText);
-            return table;
+            return JobTests.Table(new[] { ColumnType.Handynummer, ColumnType.SMSText }, rows);
         }
 
         private static string Values(RecipientsDataTable table)
