@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SmsCLibrary;
@@ -195,6 +197,36 @@ namespace ClipboardSms.Tests
             Assert.Matches(@"^OK,\d+;\+491735555555;SMSTEXT=Dritte$", log[2]);
             Assert.Equal(new[] { "AbsEins +491713333333 2026-12-24 10:00:00 Erste", "AbsDrei +491735555555 2026-12-24 10:10:00 Dritte" },
                 gateway.SentSince(before).Select(l => string.Join(" ", l.Skip(2))));
+
+            // Without a time column, a shared send time that is no date stops the send.
+            before = gateway.Sent().Length;
+            Ui.Run(() => ShowSendDialog(Table(new[] { ColumnType.Handynummer, ColumnType.SMSText }, new[] { "0171 3333333", "Erste" })),
+                Ui.On<frmSendSMS>(f =>
+                {
+                    Ui.Get<TextBox>(f, "txtSendDate").Text = "31.02.2026";
+                    Ui.Get<Button>(f, "butSend").PerformClick();
+                }),
+                Ui.Answer("Achtung!", "Yes"),
+                Ui.Answer("Achtung!", "OK"),
+                Ui.On<frmSendSMS>(f => Ui.Get<Button>(f, "butCancel").PerformClick()));
+            Assert.Empty(gateway.SentSince(before));
+        }
+
+        /// <summary>
+        /// Shows the send dialog under a German culture, whose date separator is not a slash, with
+        /// the fixed-line type chosen.
+        /// </summary>
+        private static void SendFixedLineInGerman(RecipientsDataTable table, params Ui.Step[] steps)
+        {
+            Ui.Run(() =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                ShowSendDialog(table);
+            }, new[] { Ui.On<frmSendSMS>(f =>
+            {
+                ComboBox types = Ui.Get<ComboBox>(f, "cbSMSType");
+                types.SelectedItem = types.Items.Cast<SmsTypeEntry>().Single(t => t.SoapSmsType == SmsTextTyp.PSTNFixedLine);
+            }) }.Concat(steps).ToArray());
         }
 
         [Fact]
@@ -202,12 +234,7 @@ namespace ClipboardSms.Tests
         {
             int before = gateway.Sent().Length;
             string info = null;
-            Ui.Run(() => ShowSendDialog(Table(new[] { ColumnType.Handynummer }, new[] { "030 1234567" }, new[] { "0171 9999999" })),
-                Ui.On<frmSendSMS>(f =>
-                {
-                    ComboBox types = Ui.Get<ComboBox>(f, "cbSMSType");
-                    types.SelectedItem = types.Items.Cast<SmsTypeEntry>().Single(t => t.SoapSmsType == SmsTextTyp.PSTNFixedLine);
-                }),
+            SendFixedLineInGerman(Table(new[] { ColumnType.Handynummer }, new[] { "030 1234567" }, new[] { "0171 9999999" }),
                 Send("Festnetz"),
                 Ui.Answer("Achtung!", "Yes"),
                 Close(i => info = i));
@@ -216,6 +243,14 @@ namespace ClipboardSms.Tests
             Assert.Equal(new[] { "PSTNFixedLine +49301234567 Festnetz", "PSTNFixedLine +491719999999 Festnetz" },
                 sent.Select(l => l[1] + " " + l[3] + " " + l[5]));
             Assert.Equal("die Aufträge wurde angenommen JobIDs:" + sent[0][0] + " " + sent[1][0] + " ", info);
+
+            // With a text column, each row is its own fixed-line job.
+            before = gateway.Sent().Length;
+            SendFixedLineInGerman(Table(new[] { ColumnType.Handynummer, ColumnType.SMSText }, new[] { "030 7654321", "Zeile" }),
+                Ui.On<frmSendSMS>(f => Ui.Get<Button>(f, "butSend").PerformClick()),
+                Ui.Answer("Achtung!", "Yes"),
+                Ui.On<frmSendSMS>(f => Ui.Get<Button>(f, "butCancel").PerformClick(), f => Ui.Get<LinkLabel>(f, "linkProtokoll").Tag != null));
+            Assert.Equal(new[] { "PSTNFixedLine +49307654321 Zeile" }, gateway.SentSince(before).Select(l => l[1] + " " + l[3] + " " + l[5]));
         }
 
         [Fact]

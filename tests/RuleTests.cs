@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Windows.Forms;
 using Dalmemex.Tools;
 using SmsCLibrary;
 using SmsCLibrary.Config;
@@ -47,7 +48,7 @@ namespace ClipboardSms.Tests
         [Fact]
         public void GsmCharCountsEscapedCharactersTwiceAndDropsUnknownOnes()
         {
-            Assert.Equal(new byte[] { 0x61, 0x1B, 0x3C, 0x62, 0x00 }, GsmChar.ConvertToGSM7Byte("a[b@"));
+            Assert.Equal(new byte[] { 0x61, 0x1B, 0x3C, 0x62, 0x00, 0x02 }, GsmChar.ConvertToGSM7Byte("a[b@$"));
             Assert.Empty(GsmChar.ConvertByteToGSM7Byte(new byte[] { 0x01 }));
         }
 
@@ -111,6 +112,18 @@ namespace ClipboardSms.Tests
             Assert.Same(table.Rows[0], row);
             Assert.Equal("a,b|,c", Values(table));
             Assert.Equal(2, table.GetColumnCount());
+        }
+
+        [Fact]
+        public void FillListViewShowsEveryRowEvenWithoutColumns()
+        {
+            RecipientsDataTable table = Table(new[] { "1", "x" });
+            table.Rows.Add(new RecipientsDataRow());
+            using (ListView list = new ListView())
+            {
+                Singleton<ListViewHelper>.UniqueInstance.FillListView(list, table);
+                Assert.Equal(new[] { table.Rows[0], table.Rows[1] }, list.Items.Cast<ListViewItem>().Select(i => i.Tag));
+            }
         }
 
         [Fact]

@@ -52,15 +52,17 @@ namespace ClipboardSms.Tests
             {
                 DateTime deadline = DateTime.Now.AddSeconds(60);
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-                Action<Exception> fail = ex =>
-                {
-                    timer.Stop();
-                    error = error ?? ex;
-                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                        open.Close();
-                };
+                Action<Exception> fail = ex => error = error ?? ex;
                 timer.Tick += (s, e) =>
                 {
+                    // After a failure, every tick closes what is open, as a form behind a
+                    // nested dialog closes only once that dialog has.
+                    if (error != null)
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                            open.Close();
+                        return;
+                    }
                     Form form = next < steps.Length
                         ? Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && steps[next].Match(f)) : null;
                     if (form != null)

@@ -59,7 +59,7 @@ namespace ClipboardSms
                 data2 = Clipboard.GetText();
 
 
-            string delimiter = Singleton<Detect>.UniqueInstance.DetectDelimiter(data2.Split(new char[10]));
+            string delimiter = Singleton<Detect>.UniqueInstance.DetectDelimiter(data2.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
             
 
             RecipientsDataTable dt = new RecipientsDataTable();
@@ -134,6 +134,8 @@ namespace ClipboardSms
                         }
                         else if (result == DialogResult.Retry)
                         {
+                            frmSend.Dispose();
+                            frmReview.Dispose();
                             continue;
                         }
 
@@ -161,7 +163,7 @@ namespace ClipboardSms
                 {
                     // Header and data cells are written in document order, each followed by a tab,
                     // so a row of 2 cells becomes "a\tb\t" plus a line break.
-                    foreach (HtmlNode cell in row.SelectNodes("th|td"))
+                    foreach (HtmlNode cell in row.SelectNodes("th|td") ?? new HtmlNodeCollection(row))
                     {
                         sbData.Append(cell.InnerText + "\t");
                         

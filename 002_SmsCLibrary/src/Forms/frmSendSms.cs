@@ -309,7 +309,7 @@ namespace SmsCLibrary.Forms
                         , smsSender                    
                         , String.Join("\n", recipientLst.ToArray())
                         , smsMsg
-                        , myDateTime.ToString("MM/dd/yyyy HH:mm:ss"));
+                        , myDateTime.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
 
                     string JobIDs = "";
                     // Only the first entry's login status decides success. After that, each
@@ -423,8 +423,12 @@ namespace SmsCLibrary.Forms
                     // stay sent.
                     if (DateTimeIndex > -1)
                         myDateTime = DateTime.Parse(row.GetValueFromType(ColumnType.Sendezeit));
-                    else
-                        DateTime.TryParse(txtSendDate.Text + " " + txtSendTime.Text, out myDateTime);
+                    else if (DateTime.TryParse(txtSendDate.Text + " " + txtSendTime.Text, out myDateTime) == false)
+                    {
+                        // The shared date is the same for every row, so this stops before the first send.
+                        MessageBox.Show("Die Sendezeit ist nicht gültig!", "Achtung!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return;
+                    }
 
                     // When a text or sender column exists, its value replaces the shared one for
                     // each row.
@@ -442,7 +446,7 @@ namespace SmsCLibrary.Forms
                             , smsSender
                             , String.Join("\n", recipientLst.ToArray())
                             , smsMsg
-                            , myDateTime.ToString("MM/dd/yyyy HH:mm:ss"));
+                            , myDateTime.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
 
                         string JobIDs = "";
                         if (result != null && result.Length > 0 && result[0].StatusCode == LoginStatus.Ok)
@@ -642,10 +646,10 @@ namespace SmsCLibrary.Forms
         {
             SmsTypeEntry selItem = cbSMSType.SelectedItem as SmsTypeEntry;
             SmsTextTyp newTyp = selItem.SoapSmsType;
-            // For fixed-line, every non-digit key is swallowed. That includes Backspace, because
-            // it is not a digit.
+            // For fixed-line, every non-digit key is swallowed. Control keys such as Backspace
+            // pass, so the number can still be corrected.
             if(newTyp == SmsTextTyp.PSTNFixedLine)
-                e.Handled = !char.IsDigit(e.KeyChar);                
+                e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);                
         }
 
         private void button1_Click(object sender, EventArgs e)

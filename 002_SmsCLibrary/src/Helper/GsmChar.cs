@@ -24,7 +24,7 @@ namespace SmsCLibrary.Helper
         private static readonly byte[][] CharacterSets = new byte[][] {
              new byte[]{(byte)0x40, (byte)0x00, (byte)0x40 , (byte)0x40},//@    
              new byte[]{(byte)0xA3, (byte)0x01, (byte)0xA3 , (byte)0x01},//£    
-             new byte[]{(byte)0x24, (byte)0x24, (byte)0x24 , (byte)0x24},//$                                    
+             new byte[]{(byte)0x24, (byte)0x02, (byte)0x24 , (byte)0x24},//$                                    
              new byte[]{(byte)0xA5, (byte)0x03, (byte)0xA5 , (byte)0x03},//¥    
              new byte[]{(byte)0xE8, (byte)0x04, (byte)0xE8 , (byte)0x04},//è    
              new byte[]{(byte)0xE9, (byte)0x05, (byte)0xE9 , (byte)0x05},//é    

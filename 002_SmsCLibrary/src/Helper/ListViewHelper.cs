@@ -65,7 +65,9 @@ namespace SmsCLibrary.Helper
                     ch.Width = 120;
                 }
 
-                // A row with no columns leaves lvItem null and fails here.
+                // A row with no columns still gets an empty item, so the list keeps every row.
+                if (lvItem == null)
+                    lvItem = new ListViewItem();
                 lvItem.Tag = row;
                 lvData.Items.Add(lvItem);
             }
