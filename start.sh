@@ -10,7 +10,7 @@ dotnet build -nologo -v q ClipboardSms.sln
 mono stubs/GatewayStub/bin/Debug/net48/GatewayStub.exe "$PORT" demo geheim 25.00 "$PWD/outbox.txt" &
 trap 'kill $!' EXIT
 
-CONFIG=001_ClipboardSms/bin/Debug/net48/ClipboardSms.exe.config
+CONFIG=ClipboardSms/bin/Debug/net48/ClipboardSms.exe.config
 sed -i '/<configSections>/,/<\/applicationSettings>/d' "$CONFIG"
 sed -i '/<configuration>/r /dev/stdin' "$CONFIG" <<EOF
   <configSections>
@@ -25,4 +25,4 @@ sed -i '/<configuration>/r /dev/stdin' "$CONFIG" <<EOF
     </SmsCLibrary.Properties.Settings>
   </applicationSettings>
 EOF
-mono 001_ClipboardSms/bin/Debug/net48/ClipboardSms.exe
+mono ClipboardSms/bin/Debug/net48/ClipboardSms.exe
