@@ -60,17 +60,17 @@ namespace ClipboardSms
         private void Config_Click(object sender, EventArgs e)
         {
 
-            SmsCLibrary.Forms.frmOption frmRoaming = new SmsCLibrary.Forms.frmOption();
+            SmsCLibrary.Forms.frmOption frmConfig = new SmsCLibrary.Forms.frmOption();
 
-            frmRoaming.StartPosition = FormStartPosition.CenterScreen;
-            if (frmRoaming.ShowOption() == DialogResult.OK)
+            frmConfig.StartPosition = FormStartPosition.CenterScreen;
+            if (frmConfig.ShowOption() == DialogResult.OK)
             {
             }
 
             // The form is disposed whatever the dialog returns, because OK triggers no extra
             // handling.
-            frmRoaming.Dispose();
-            frmRoaming = null;
+            frmConfig.Dispose();
+            frmConfig = null;
 
         }
 

@@ -50,20 +50,20 @@ namespace ClipboardSms
                 }
             }
 
-            string data2 = string.Empty;
+            string cellText = string.Empty;
             // Ten characters or fewer of text taken from HTML counts as no usable table, and the
             // plain text on the clipboard is used instead.
             if (sbData.Length > 10)
-                data2 = sbData.ToString();
+                cellText = sbData.ToString();
             else
-                data2 = Clipboard.GetText();
+                cellText = Clipboard.GetText();
 
 
-            string delimiter = Singleton<Detect>.UniqueInstance.DetectDelimiter(data2.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
+            string delimiter = Singleton<Detect>.UniqueInstance.DetectDelimiter(cellText.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
             
 
             RecipientsDataTable dt = new RecipientsDataTable();
-            string[] lines = data2.Split('\n');
+            string[] lines = cellText.Split('\n');
             for (int r = 0; r < lines.Length; r++)
             {
                 string d = lines[r];
@@ -82,10 +82,9 @@ namespace ClipboardSms
                     if (line[i] == null)
                         continue;
 
-                    string value = line[i];
                     // Row and column numbers passed to AddValue are 1-based; r counts skipped
                     // empty lines too, so row numbers follow the source line positions.
-                    RecipientsDataRow row = dt.AddValue( r+1 , i+1, value);
+                    dt.AddValue(r + 1, i + 1, line[i]);
                 }
 
             }

@@ -29,11 +29,10 @@ namespace SmsCLibrary
         /// </summary>
         public Cryption()
         {
-            string key = "CRYPTION-KEY-PLACEHOLDER-32CHARS";
             this.key = new byte[32];
             this.iv = new byte[32];
             this.m_iv = "CRYPTION-IV-PLACEHOLDER-32-CHARS";
-            this.m_key = key;
+            this.m_key = "CRYPTION-KEY-PLACEHOLDER-32CHARS";
 
             for (int i = 0; i < m_key.Length; i++)
             {

@@ -30,7 +30,7 @@ namespace SmsCLibrary.Config
             get { string pw = (string)SMSCKey.GetValue("ProxyPassword", ""); return String.IsNullOrEmpty(pw) ? pw : Singleton<Cryption>.UniqueInstance.Decrypt(pw); }
             // Empty and null passwords are stored without encryption so the getter can tell them
             // apart from cipher text.
-            set { string pw = value; SMSCKey.SetValue("ProxyPassword", String.IsNullOrEmpty(pw) ? pw : Singleton<Cryption>.UniqueInstance.Encrypt(pw)); }
+            set { SMSCKey.SetValue("ProxyPassword", String.IsNullOrEmpty(value) ? value : Singleton<Cryption>.UniqueInstance.Encrypt(value)); }
         }
         public string ProxyDomain { get { return (string)SMSCKey.GetValue("ProxyDomain", ""); } set { SMSCKey.SetValue("ProxyDomain", value); } }
     }

@@ -19,7 +19,7 @@ namespace SmsCLibrary.Config
         public string Password
         { 
             get { string pw = (string)SMSCKey.GetValue("Password", ""); return String.IsNullOrEmpty(pw) ? pw : Singleton<Cryption>.UniqueInstance.Decrypt(pw); }
-            set { string pw = value; SMSCKey.SetValue("Password", String.IsNullOrEmpty(pw) ? pw : Singleton<Cryption>.UniqueInstance.Encrypt(pw)); } 
+            set { SMSCKey.SetValue("Password", String.IsNullOrEmpty(value) ? value : Singleton<Cryption>.UniqueInstance.Encrypt(value)); } 
         }
 
         /// <summary>

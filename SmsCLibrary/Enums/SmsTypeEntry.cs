@@ -12,11 +12,11 @@ namespace SmsCLibrary.Enums
         private enuSMSType smstype;
         private SmsCSoap.SmsTextTyp soapsmsType;
         private string name;
-        private bool h;
+        private bool canAbsender;
         public bool CanAbsender
         {
-            get { return h; }
-            set { h = value; }
+            get { return canAbsender; }
+            set { canAbsender = value; }
         }
 
         public SmsTypeEntry(enuSMSType smsType, string typeName, SmsCSoap.SmsTextTyp soapSmsType, bool canAbsender)
